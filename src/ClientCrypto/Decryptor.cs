@@ -46,15 +46,15 @@ namespace EvneLia
             if (sessionKey.Length != 48)
                 throw new Exception("Invalid Session Key. Expected 48 bytes in Length. Received " + sessionKey.Length);
 
-            byte[] key = new byte[16];
-            byte[] iv = new byte[32];
+            byte[] iv = new byte[16];
+            byte[] key = new byte[32];
 
-            Array.Copy(sessionKey, 0, key, 0, key.Length);
-            Array.Copy(sessionKey, key.Length, iv, 0, iv.Length);
+            Array.Copy(sessionKey, 0, iv, 0, iv.Length);
+            Array.Copy(sessionKey, iv.Length, key, 0, key.Length);
 
             Rijndael aes = Rijndael.Create();
-            aes.Key = iv;
-            aes.IV = key;
+            aes.Key = key;
+            aes.IV = iv;
             return aes;
         }
     }
