@@ -46,7 +46,7 @@ namespace EvneLia
         }
 
         private void GenerateSessionKey(RSACryptoServiceProvider
-                                            privateKey)
+                                            publicKey)
         {
             aes = Rijndael.Create();
             Console.WriteLine("Key Length: " + aes.Key.Length);
@@ -54,7 +54,7 @@ namespace EvneLia
             byte[] keyToEnc = new byte[aes.IV.Length + aes.Key.Length];
             Array.Copy(aes.IV, 0, keyToEnc, 0, aes.IV.Length);
             Array.Copy(aes.Key, 0, keyToEnc, aes.IV.Length, aes.Key.Length);
-            EncryptedSessionKey = Convert.ToBase64String(EncryptSessionKey(keyToEnc, privateKey),
+            EncryptedSessionKey = Convert.ToBase64String(EncryptSessionKey(keyToEnc, publicKey),
                                                          Base64FormattingOptions.None);
         }
     }
