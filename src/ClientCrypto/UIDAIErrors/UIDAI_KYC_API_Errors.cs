@@ -192,7 +192,7 @@ namespace EvneLia.uidai
 
         public static string GetAadhaarErrorMessage(string errorCode)
         {
-            return _errorMessages.ContainsKey(errorCode) ? _errorMessages[errorCode].ToString() : "Unknown Error";
+            return _errorMessages.ContainsKey(errorCode) ? _errorMessages[errorCode] : "Unknown Error";
         }
     }
 }
